@@ -126,6 +126,16 @@ namespace Reversi
 		
 		#region przeciazenie UstawPionek
 		/// <summary>
+		/// Wykonuje posunięcie gracza wykonującego następny ruch
+		/// </summary>
+		/// <param name="poziomo">poziomo (0-7)</param>
+		/// <param name="pionowo">pionowo (0-7)</param>
+		/// <returns>czy ruch był dozwolony i został wykonany</returns>
+		public bool UstawPionek(int poziomo, int pionowo)
+		{
+			return UstawPionek(poziomo, pionowo, false) > 0;
+		}
+		/// <summary>
 		/// Wykonuje posunięcie normalne
 		/// </summary>
 		/// <param name="poziomo">poziomo (0-7)</param>
@@ -819,7 +829,7 @@ namespace Reversi
 						if(mozliwehRuchyLicz > 0)
 						{
 							mozliwychRuchowDoWykonania ++; //wszystko sie nad tym kreci
-							if((poziomo == 1 && pionowo == 1) || (poziomo == 1 && pionowo == 7) || (poziomo == 7 && pionowo == 1) || (poziomo == 7 && pionowo == 7))
+							if((poziomo == 1 && pionowo == 1) || (poziomo == 1 && pionowo == 6) || (poziomo == 6 && pionowo == 1) || (poziomo == 6 && pionowo == 6))
 								rogPrzejeto ++;
 							if((poziomo == 0 && pionowo == 1) || (poziomo == 0 && pionowo == 6) || (poziomo == 1 && pionowo == 0) || (poziomo == 1 && pionowo == 7) || (poziomo == 6 && pionowo == 0) || (poziomo == 6 && pionowo == 7) || (poziomo == 7 && pionowo == 1) || (poziomo == 7 && pionowo == 6))
 								pionekKwadratowyPrzejeto ++;
@@ -843,7 +853,7 @@ namespace Reversi
 			}
 			else if(mozliwychRuchowDoWykonania != 0 && mozliwychRuchowDoWykonania != (rogPrzejeto + pionekKwadratowyPrzejeto))
 			{
-				przechwyconych = mozliwehRuchyLicz + 3;
+				przechwyconych = mozliwychRuchowDoWykonania + 3;
 			}
 			
 
@@ -1348,9 +1358,11 @@ namespace Reversi
 		/// <returns>wynik szukania</returns>
 		public int[] minimax()
 		{
-			// Edge shape patterns are built from numerPrzeciwnika and numerGracza as they stand at
-			// this point. stanKrawedzi reads only entries 0 to 7, compared as prefixes of lengths
-			// 5, 7 or 8.
+			numerGracza = NumerGraczaWykonujacegoNastepnyRuch();
+			numerPrzeciwnika = numerGracza == 1 ? (byte)2 : (byte)1;
+			// Edge shape patterns of the player searching now, built afresh on each call.
+			// stanKrawedzi reads only entries 0 to 7, compared as prefixes of lengths 5, 7 or 8.
+			typyBrzegow.Clear();
 			typyBrzegow.Add("00" + numerPrzeciwnika.ToString() + "00");
 			typyBrzegow.Add("00" + numerPrzeciwnika.ToString() + "00" + numerPrzeciwnika.ToString() + "00");
 			typyBrzegow.Add("000" + numerPrzeciwnika.ToString() + "0" + numerPrzeciwnika.ToString() + "00");
@@ -1363,8 +1375,6 @@ namespace Reversi
 			// The real board and turn are saved here and put back after the search, because root
 			// and wezel play moves on plansza itself.
 			planszaWlasciwa = kopiujPlansze();
-			numerGracza = NumerGraczaWykonujacegoNastepnyRuch();
-			numerPrzeciwnika = numerGracza == 1 ? (byte)2 : (byte)1;
 			int[] wspolrzedne;
 
 			wspolrzedne = root();
@@ -2099,7 +2109,7 @@ namespace Reversi
                 {
                  if (krawedz[i] != krawedz[i - 1])
                     b += krawedz[i];
-	             if (krawedz[i] == '0')
+	             if (krawedz[i] == 0)
 				    b += '0';
                 }
 	         
@@ -2271,7 +2281,7 @@ namespace Reversi
 				return -1;
 			else if(str.Substring(0,7) == test_01210121)
 				return -1;
-			else if(str.Substring(0,3) == test_01212)
+			else if(str.Substring(0,4) == test_01212)
 				return -1;
 			else return 0;
 		}
