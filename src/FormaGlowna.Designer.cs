@@ -204,6 +204,7 @@ namespace Reversi
             this.Menu = this.mainMenu;
             this.Name = "FormaGlowna";
             this.Text = "Reversi";
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormaGlowna_FormClosed);
             this.ResumeLayout(false);
             this.PerformLayout();
 

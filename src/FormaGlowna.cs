@@ -43,9 +43,9 @@ namespace Reversi
         /// numer gracza po tej stronie gry sieciowej, 0 w grze lokalnej
         /// </summary>
         private byte mojNumer;
-        internal TcpListener nasluch;
+        private TcpListener nasluch;
         private TcpClient klient;
-        private bool rozlaczono;
+        private bool rozlaczono, zamykanie;
         private StreamWriter pisarz;
         private const int domyslnyPort = 5000;
         #endregion
@@ -314,19 +314,30 @@ namespace Reversi
         }
 
         /// <summary>
-        /// Zamknięcie okna połączenia przez użytkownika przy połączeniu tylko je chowa, jak Anuluj;
-        /// każde inne zamknięcie kończy połączenie lub oczekiwanie serwera.
+        /// Zamknięcie okna połączenia przez użytkownika, gdy działa wątek połączenia, tylko je chowa,
+        /// bo wątek pisze do niego: przy połączeniu jak Anuluj, a oczekiwanie serwera się kończy.
         /// </summary>
         private void polaczenie_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (polaczenieAktywne && e.CloseReason == CloseReason.UserClosing)
-            {
-                e.Cancel = true;
+            if (e.CloseReason != CloseReason.UserClosing || (!polaczenieAktywne && nasluch == null))
+                return;
+            e.Cancel = true;
+            polaczenie.Hide();
+            if (polaczenieAktywne)
                 mIK();
-                polaczenie.Hide();
-            }
             else
                 menuItemRozlacz_Click(sender, e);
+        }
+
+        /// <summary>
+        /// Po zamknięciu okna głównego nikt już nie obsłuży wywołań okien z wątku połączenia;
+        /// okno połączenia zwalnia się od razu, a nie w finalizatorze przy wyjściu z programu.
+        /// </summary>
+        private void FormaGlowna_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            zamykanie = true;
+            if (polaczenie != null)
+                polaczenie.Dispose();
         }
 
         /// <summary>
@@ -366,10 +377,13 @@ namespace Reversi
             }
             catch (Exception ex)
             {
+                if (zamykanie)
+                    return;
                 if (!okno.IsDisposed)
                     okno.SetText(rozlaczono ? "Rozłączono" : "Błąd połączenia: " + ex.Message);
             }
-            if (klient != null)
+            bool polaczono = klient != null;
+            if (polaczono)
                 klient.Close();
             klient = null;
             nasluch = null;
@@ -379,7 +393,8 @@ namespace Reversi
                 okno.odblokowanie();
                 okno.blok();
                 // koniec połączenia widać w dzienniku także wtedy, gdy okno było schowane
-                okno.Invoke(new MethodInvoker(okno.Show));
+                if (polaczono)
+                    okno.Invoke(new MethodInvoker(okno.Show));
             }
             if (!IsDisposed)
                 odblokujPrzyciskiMenu();

@@ -63,6 +63,7 @@ namespace Reversi.Tests
 
                 // ruch tylko we własnej kolejce, potem u obu
                 klient.pola[5, 3].PerformClick();
+                Assert.Equal("Ruch: Gracz 1", klient.labelRuch.Text);
                 serwer.pola[5, 3].PerformClick();
                 Assert.True(Pomoc.Czekaj(() => klient.labelRuch.Text == "Ruch: Gracz 2"));
                 Assert.Equal(serwer.silnik.kopiujPlansze(), klient.silnik.kopiujPlansze());
