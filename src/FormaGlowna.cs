@@ -71,10 +71,12 @@ namespace Reversi
         #region Gra
         /// <summary>
         /// Nowa gra od ustawienia początkowego; komputer1 i komputer2 mówią, którego gracza prowadzi bot.
+        /// Gra sieciowa ustawia swój numer gracza po niej.
         /// </summary>
         private void nowaGra(bool komputer1, bool komputer2)
         {
             timerBot.Stop();
+            mojNumer = 0;
             silnik.ustawPlansze(new ReversiSilnikAI().kopiujPlansze());
             silnik.ustawGracza(1);
             silnik.ZerujTabliceStabilnosci();
@@ -147,13 +149,11 @@ namespace Reversi
         #region FUNKCJE OBSŁUGUJĄCE MENU
         private void menuItemNowaGraCzlowiekKomputer_Click(object sender, EventArgs e)
         {
-            mojNumer = 0;
             nowaGra(false, true);
         }
 
         private void menuItemNowaGraKomputerKomputer_Click(object sender, EventArgs e)
         {
-            mojNumer = 0;
             nowaGra(true, true);
         }
 
@@ -369,7 +369,7 @@ namespace Reversi
                 pisarz.AutoFlush = true;
                 StreamReader czytnik = new StreamReader(klient.GetStream(), Encoding.UTF8);
                 okno.odblok();
-                Invoke(new MethodInvoker(() => { polaczenieAktywne = true; mojNumer = (byte)(serwer ? 1 : 2); nowaGra(false, false); }));
+                Invoke(new MethodInvoker(() => { polaczenieAktywne = true; nowaGra(false, false); mojNumer = (byte)(serwer ? 1 : 2); }));
                 String linia;
                 while ((linia = czytnik.ReadLine()) != null)
                     Invoke(new Action<String>(odbierz), linia);
