@@ -80,7 +80,7 @@ namespace Reversi
 
         /// <summary>
         /// While connected, the dialog is only hidden so its log and chat survive. Otherwise the
-        /// main menu is re-enabled.
+        /// main menu is re-enabled and the dialog closes.
         /// </summary>
         private void buttonCancel_Click(object sender, EventArgs e)
         {
@@ -92,6 +92,7 @@ namespace Reversi
             else
             {
                 this.form1.SafeMenuEnabled();
+                this.Close();
             }
 
         }

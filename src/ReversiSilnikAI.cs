@@ -1431,7 +1431,13 @@ namespace Reversi
 				{
 					tmp = wezel(beta, maxWezel, 1, poziomo, pionowo);
 					if(czy_WezelA_WiekszyOd_WezelB(tmp, zerowy))
+					{
+						// The probe played the move, so the full search starts again from the
+						// saved board and side to move.
+						ustawPlansze(planszaWlasciwa);
+						nrGraczaWykonujacegoNastepnyRuch = numerGracza;
 						tmp = wezel(beta, maxWezel, glebokosc, poziomo, pionowo);
+					}
 				}
 				else
 					tmp = wezel(beta, maxWezel, glebokosc, poziomo, pionowo);
@@ -1472,14 +1478,16 @@ namespace Reversi
 		}
 		/// <summary>
 		/// Recursive minimax node. It first plays (poziomo, pionowo) for the side to move, then
-		/// searches the replies. The maximising side is the one equal to numerGracza, fixed in
-		/// minimax. The node mutates plansza and the turn field; callers restore both afterwards.
+		/// searches the replies. A node maximises when the side that chooses among its children is
+		/// numerGracza, fixed in minimax. The node mutates plansza and the turn field; callers
+		/// restore both afterwards.
 		/// </summary>
 		private int[] wezel(int[] alfa, int[] beta,int depth, int poziomo, int pionowo)
         {
 			byte numerGraczaLokalny = NumerGraczaWykonujacegoNastepnyRuch();
-			// The node type is decided before the move is played, from the side about to move.
-			bool czyWezelMaksymalizujacy = czyWezelMax(numerGraczaLokalny);
+			// The replies are chosen by the other side, so the node maximises when the side about to
+			// move is the opponent of numerGracza.
+			bool czyWezelMaksymalizujacy = !czyWezelMax(numerGraczaLokalny);
 			int ilePrzegiete = 0;
 			// At depth 1 or less the move is played and the position is scored statically. No
 			// replies are generated.
@@ -1520,7 +1528,13 @@ namespace Reversi
 					{
 						tmp = wezel(alfa, beta,1, poz, pio);
 						if (czy_WezelA_WiekszyOd_WezelB(tmp, zerowy))
+						{
+							// The probe played the reply, so the deeper search starts again from
+							// this node's board and side to move.
+							ustawPlansze(plansza);
+							nrGraczaWykonujacegoNastepnyRuch = nrGraczaakt;
 							tmp = wezel(alfa, beta, depth - 1, poz, pio);
+						}
 					}
 					else
 						tmp = wezel(alfa, beta, depth - 1, poz, pio);
@@ -1530,7 +1544,7 @@ namespace Reversi
 					ustawPlansze(plansza);
 					nrGraczaWykonujacegoNastepnyRuch = nrGraczaakt;
 
-					if (czyWezelMax(numerGraczaLokalny))
+					if (czyWezelMaksymalizujacy)
 					{
 						if (czy_WezelA_WiekszyOd_WezelB(tmp, wartoscWezla))
 						{
@@ -1569,8 +1583,10 @@ namespace Reversi
 			else
 			{
 				// With no legal reply the turn passes. The same node then searches the original
-				// mover's moves, still scored from this node's max/min role.
+				// mover's moves, so it takes that mover's max/min role and its start value.
 				Pass();
+				for (int i = 0; i < 10; i++)
+					wartoscWezla[i] = czyWezelMax(numerGraczaLokalny) ? int.MinValue : int.MaxValue;
 				wszystkieRuchy();
 				wspolzedneLokalne = (ArrayList)wszystkieMozliweRuchy.Clone();
 				if (wspolzedneLokalne.Count != 0)
@@ -1586,7 +1602,13 @@ namespace Reversi
                         {
 							tmp = wezel(alfa, beta,1, poz, pio);
 							if (czy_WezelA_WiekszyOd_WezelB(tmp, zerowy))
+							{
+								// As above, from the passed position.
+								ustawPlansze(plansza);
+								nrGraczaWykonujacegoNastepnyRuch = nrGraczaakt;
+								Pass();
 								tmp = wezel(alfa, beta, depth-1, poz, pio);
+							}
 						}
 						else
 							tmp = wezel(alfa, beta, depth-1, poz, pio);
@@ -2175,7 +2197,8 @@ namespace Reversi
 		
 		private int klinowanie(int[] krawedz)
 		{
-			int ilNieTrzeba = 1;
+			// The patterns are bad for the owner of the neighbour, so the sign follows numerGracza.
+			int ilNieTrzeba = numerGracza == 2 ? 1 : -1;
 			// With an empty neighbour there is nothing to test.
 			if(krawedz[1] == 0)
 				return 0;
@@ -2184,7 +2207,7 @@ namespace Reversi
 			{
 				// The swap is done in place, on the caller's array.
 				negacja(ref krawedz);
-				ilNieTrzeba = -1;
+				ilNieTrzeba = -ilNieTrzeba;
 			}
 
 			return ilNieTrzeba * metodaKlinowania(parsacja(krawedz));

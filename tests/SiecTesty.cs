@@ -36,6 +36,12 @@ namespace Reversi.Tests
                 forma.polaczenie.WpiszTekst("Serwer", "dzien dobry");
                 Assert.Contains("Serwer", Rozmowa(forma));
                 Assert.Contains("dzien dobry", Rozmowa(forma));
+
+                // Anuluj bez połączenia zamyka okno i oddaje menu i tytuł
+                Pomoc.Klik(forma.polaczenie, "buttonCancel");
+                Assert.False(forma.polaczenie.Visible);
+                Assert.True(forma.menuItemSerwer.Enabled);
+                Assert.Equal("Reversi", forma.Text);
                 forma.polaczenie.Dispose();
             }
         }

@@ -46,6 +46,28 @@ namespace Reversi.Tests
             ReversiSilnikAI silnik = Silnik(2, ".212....", "........", "........", "........", "........", "........", "........", "........");
             silnik.minimax();
             Assert.Equal(-1, silnik.WartoscLiscia()[4]);
+
+            // te same pionki w kolorach zamienionych: wzorzec znów liczy się przeciw szukającemu
+            silnik = Silnik(1, ".121....", "........", "........", "........", "........", "........", "........", "........");
+            silnik.minimax();
+            Assert.Equal(-1, silnik.WartoscLiscia()[4]);
+        }
+
+        [Fact]
+        public void ManiakZakladaNajlepszaOdpowiedzPrzeciwnika()
+        {
+            // na głębokości 3 wolny róg (0,7), a nie pole (7,1) przy pustym rogu (7,0)
+            ReversiSilnikAI silnik = Silnik(2,
+                "222222..",
+                "2111111.",
+                "211122..",
+                "2211222.",
+                "22122122",
+                "12122222",
+                "11111.2.",
+                "..11...2");
+            silnik.glebokosc = 3;
+            Assert.Equal(new[] { 0, 7 }, silnik.ProponujNajlepszyRuch(7));
         }
 
         [Fact]
