@@ -242,14 +242,6 @@ namespace Reversi
         }
 
         /// <summary>
-        /// Anuluj przy połączeniu: menu wraca z pozycją, która znów pokazuje ukryte okno połączenia.
-        /// </summary>
-        public void mIK()
-        {
-            odblokujPrzyciskiMenu();
-        }
-
-        /// <summary>
         /// Anuluj lub zamknięcie okna połączenia bez połączenia: menu i tytuł wracają.
         /// </summary>
         public void SafeMenuEnabled()
@@ -324,7 +316,7 @@ namespace Reversi
             e.Cancel = true;
             polaczenie.Hide();
             if (polaczenieAktywne)
-                mIK();
+                odblokujPrzyciskiMenu();
             else
                 menuItemRozlacz_Click(sender, e);
         }

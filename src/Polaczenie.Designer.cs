@@ -32,7 +32,7 @@ namespace Reversi
             this.labelAdresIP = new System.Windows.Forms.Label();
             this.labelPort = new System.Windows.Forms.Label();
             this.comboBoxAdresIP = new System.Windows.Forms.ComboBox();
-            this.numericUpDownAdresIP = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownPort = new System.Windows.Forms.NumericUpDown();
             this.buttonStartConnection = new System.Windows.Forms.Button();
             this.buttonCancel = new System.Windows.Forms.Button();
             this.buttonStopConection = new System.Windows.Forms.Button();
@@ -40,7 +40,7 @@ namespace Reversi
             this.textBoxMessage = new System.Windows.Forms.TextBox();
             this.buttonSend = new System.Windows.Forms.Button();
             this.webBrowserMessage = new System.Windows.Forms.WebBrowser();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownAdresIP)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownPort)).BeginInit();
             this.SuspendLayout();
             // 
             // labelAdresIP
@@ -69,17 +69,17 @@ namespace Reversi
             this.comboBoxAdresIP.Size = new System.Drawing.Size(105, 21);
             this.comboBoxAdresIP.TabIndex = 2;
             // 
-            // numericUpDownAdresIP
+            // numericUpDownPort
             // 
-            this.numericUpDownAdresIP.Location = new System.Drawing.Point(201, 15);
-            this.numericUpDownAdresIP.Maximum = new decimal(new int[] {
+            this.numericUpDownPort.Location = new System.Drawing.Point(201, 15);
+            this.numericUpDownPort.Maximum = new decimal(new int[] {
             65535,
             0,
             0,
             0});
-            this.numericUpDownAdresIP.Name = "numericUpDownAdresIP";
-            this.numericUpDownAdresIP.Size = new System.Drawing.Size(114, 20);
-            this.numericUpDownAdresIP.TabIndex = 3;
+            this.numericUpDownPort.Name = "numericUpDownPort";
+            this.numericUpDownPort.Size = new System.Drawing.Size(114, 20);
+            this.numericUpDownPort.TabIndex = 3;
             // 
             // buttonStartConnection
             // 
@@ -159,7 +159,7 @@ namespace Reversi
             this.Controls.Add(this.buttonStopConection);
             this.Controls.Add(this.buttonCancel);
             this.Controls.Add(this.buttonStartConnection);
-            this.Controls.Add(this.numericUpDownAdresIP);
+            this.Controls.Add(this.numericUpDownPort);
             this.Controls.Add(this.comboBoxAdresIP);
             this.Controls.Add(this.labelPort);
             this.Controls.Add(this.labelAdresIP);
@@ -168,8 +168,8 @@ namespace Reversi
             this.MaximizeBox = false;
             this.Name = "Polaczenie";
             this.Text = "Połączenie";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ConectionForm_FormClosing);
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownAdresIP)).EndInit();
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Polaczenie_FormClosing);
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownPort)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -180,7 +180,7 @@ namespace Reversi
         private System.Windows.Forms.Label labelAdresIP;
         private System.Windows.Forms.Label labelPort;
         private System.Windows.Forms.ComboBox comboBoxAdresIP;
-        private System.Windows.Forms.NumericUpDown numericUpDownAdresIP;
+        private System.Windows.Forms.NumericUpDown numericUpDownPort;
         private System.Windows.Forms.Button buttonStartConnection;
         private System.Windows.Forms.Button buttonCancel;
         private System.Windows.Forms.Button buttonStopConection;

@@ -50,7 +50,7 @@ namespace Reversi
         /// </summary>
         public void pobierzPort(int port)
         {
-            numericUpDownAdresIP.Value = port;
+            numericUpDownPort.Value = port;
         }
 
         /// <summary>
@@ -63,7 +63,7 @@ namespace Reversi
 
         public int przekazPort()
         {
-            return (int)numericUpDownAdresIP.Value;
+            return (int)numericUpDownPort.Value;
         }
         #endregion
 
@@ -86,7 +86,7 @@ namespace Reversi
         {
             if (this.form1.polaczenieAktywne)
             {
-                this.form1.mIK();
+                this.form1.odblokujPrzyciskiMenu();
                 this.Visible = false;
             }
             else
@@ -104,8 +104,8 @@ namespace Reversi
 
         private void textBoxMessage_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Character 13 is Enter, which sends like the button.
-            if (e.KeyChar == (char)13)
+            // Enter sends like the button.
+            if (e.KeyChar == (char)Keys.Enter)
                 buttonSend_Click(sender, e);
         }
         #endregion
@@ -143,14 +143,14 @@ namespace Reversi
             {
                 this.comboBoxAdresIP.Enabled = false;
             }
-            if (this.numericUpDownAdresIP.InvokeRequired)
+            if (this.numericUpDownPort.InvokeRequired)
             {
                 SetBlokowanieCallBack d = new SetBlokowanieCallBack(blokowanie);
                 this.Invoke(d, new object[] { });
             }
             else
             {
-                this.numericUpDownAdresIP.Enabled = false;
+                this.numericUpDownPort.Enabled = false;
             }
             if (this.buttonStartConnection.InvokeRequired)
             {
@@ -174,14 +174,14 @@ namespace Reversi
             {
                 this.comboBoxAdresIP.Enabled = true;
             }
-            if (this.numericUpDownAdresIP.InvokeRequired)
+            if (this.numericUpDownPort.InvokeRequired)
             {
                 SetOdblokowanieCallBack d = new SetOdblokowanieCallBack(odblokowanie);
                 this.Invoke(d, new object[] { });
             }
             else
             {
-                this.numericUpDownAdresIP.Enabled = true;
+                this.numericUpDownPort.Enabled = true;
             }
             if (this.buttonStartConnection.InvokeRequired)
             {
@@ -277,7 +277,7 @@ namespace Reversi
         /// <summary>
         /// Menu state is restored only when no connection is active.
         /// </summary>
-        private void ConectionForm_FormClosing(object sender, FormClosingEventArgs e)
+        private void Polaczenie_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (!form1.polaczenieAktywne)
             {

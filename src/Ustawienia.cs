@@ -88,11 +88,10 @@ namespace Reversi
         private void buttonZatwierdz(object sender, System.EventArgs e)
         {
             System.Windows.Forms.Button zatwierdz = (System.Windows.Forms.Button)sender;
-            string oZatwierdzoneUstawienie = null;
             // Parent.ToString() of a TabPage yields "TabPage: {" plus its Text plus "}", so the
             // checks below match the tab captions; renaming a tab's Text makes its button do
             // nothing.
-            oZatwierdzoneUstawienie = zatwierdz.Parent.ToString();
+            string oZatwierdzoneUstawienie = zatwierdz.Parent.ToString();
             // w zalezności od typu ustawienia oraz jego
             // zawartości zostają wykonane odpowiednie operacje
             if (oZatwierdzoneUstawienie == "TabPage: {Strategie Botów}")
