@@ -233,8 +233,7 @@ namespace Reversi
 		/// <returns>ile pionków przeciwnika zostaje na brzegu</returns>
 		private int UstawPionekNaKrawedz(int poziomo, int pionowo, bool testowanie, string typ)
 		{
-			byte[,] planszaZKrawedzia = new byte[8,8];
-			planszaZKrawedzia = kopiujPlansze();
+			byte[,] planszaZKrawedzia = kopiujPlansze();
 			
 			//wyśietla wyjątek przy nieprawidłowych współrzędnych
 			if(poziomo < 0 || poziomo > 7 || pionowo < 0 || pionowo > 7)
@@ -292,10 +291,8 @@ namespace Reversi
 					}
 				}
 			
-			ileMoniejszek = 0;
-			byte ti = (byte)NumerGraczaWykonujacegoNastepnyRuch();
 			// nr is the opponent of the side to move, the colour being counted on the edge.
-			byte nr = ti = (byte)(ti == 1 ? 2 : 1);
+			byte nr = (byte)(NumerGraczaWykonujacegoNastepnyRuch() == 1 ? 2 : 1);
 			
 			if(typ == "polnoc")
 			{
@@ -677,8 +674,7 @@ namespace Reversi
 					listaPropozycjiRuchu.RemoveAt(i);
 					
 					// nr is the opponent of the side to move.
-					byte ti = (byte)NumerGraczaWykonujacegoNastepnyRuch();
-					byte nr = ti = (byte)(ti == 1 ? 2 : 1);
+					byte nr = (byte)(NumerGraczaWykonujacegoNastepnyRuch() == 1 ? 2 : 1);
 					int poczatek = 0;
 					
 					if(propozycja.pionowo == 0 && (propozycja.poziomo >= 0 || propozycja.poziomo <= 7))
@@ -808,14 +804,14 @@ namespace Reversi
 		{
 			plansza_test = (byte[,])plansza.Clone(); //jak zawsze zapamietujemy aktualny stan kodu
 			// This changes the side to move, so the loop below tests the opponent's replies.
-			int przechwyconych = UstawPionek(poz, pio, false);
+			UstawPionek(poz, pio, false);
 
 			
 			//uproszczona stabilizacja sprawdzanie czy brzegu nie udało nam sie przejąć
 			int rogPrzejeto = 0;
 			int pionekKwadratowyPrzejeto = 0;
 			int mozliwychRuchowDoWykonania = 0;
-			przechwyconych = 0;
+			int przechwyconych = 0;
 			
 			int mozliwehRuchyLicz = 0;
 			
@@ -1375,9 +1371,7 @@ namespace Reversi
 			// The real board and turn are saved here and put back after the search, because root
 			// and wezel play moves on plansza itself.
 			planszaWlasciwa = kopiujPlansze();
-			int[] wspolrzedne;
-
-			wspolrzedne = root();
+			int[] wspolrzedne = root();
 
 			ustawPlansze(planszaWlasciwa);
 			// The turn field is restored, since the search changes it whenever it plays or passes.
@@ -1402,16 +1396,12 @@ namespace Reversi
 				int.MaxValue, int.MaxValue, int.MaxValue,
 				int.MaxValue, int.MaxValue};
 			
-			int[] tmp = new int[10];
-			// A local all-zero vector used as the threshold in the corner-adjacent probe below. A
-			// vector is "greater" than it only when its first nonzero element is positive.
-			int[] zerowy = new int[10];
+			int[] tmp;
 			
 			int[] wspolrzedne = new int[2];
 			
 			wszystkieRuchy();
-			ArrayList WspolozedneLokalne = new ArrayList();
-			WspolozedneLokalne = (ArrayList)wszystkieMozliweRuchy.Clone();
+			ArrayList WspolozedneLokalne = (ArrayList)wszystkieMozliweRuchy.Clone();
 			int poziomo = 0;
 			int pionowo = 0;
 
@@ -1488,12 +1478,11 @@ namespace Reversi
 			// The replies are chosen by the other side, so the node maximises when the side about to
 			// move is the opponent of numerGracza.
 			bool czyWezelMaksymalizujacy = !czyWezelMax(numerGraczaLokalny);
-			int ilePrzegiete = 0;
 			// At depth 1 or less the move is played and the position is scored statically. No
 			// replies are generated.
 			if(depth <= 1) {
 				// The move is played so that the leaf score sees the resulting position.
-				ilePrzegiete = UstawPionek(poziomo,pionowo,false);
+				UstawPionek(poziomo,pionowo,false);
 				return WartoscLiscia();
             }
 			// A max node starts from all-MinValue and a min node from all-MaxValue, so the first
@@ -1506,7 +1495,7 @@ namespace Reversi
 				for (int i = 0; i < 10; i++)
                 	wartoscWezla[i] = int.MaxValue;
 			
-			ilePrzegiete = UstawPionek(poziomo,pionowo,false);
+			UstawPionek(poziomo,pionowo,false);
 			// A local snapshot of the board after this node's move. It shadows the field and is
 			// used to undo each child's changes.
 			byte[,] plansza = kopiujPlansze();
@@ -1515,7 +1504,7 @@ namespace Reversi
 			byte nrGraczaakt = NumerGraczaWykonujacegoNastepnyRuch();
 			wszystkieRuchy();
 			// The list is cloned because the recursive calls below refill wszystkieMozliweRuchy.
-			ArrayList wspolzedneLokalne = new ArrayList((ArrayList)wszystkieMozliweRuchy.Clone());
+			ArrayList wspolzedneLokalne = (ArrayList)wszystkieMozliweRuchy.Clone();
 			if (wspolzedneLokalne.Count != 0)
 			{ 
 				while (wspolzedneLokalne.Count > 0)
@@ -1523,7 +1512,7 @@ namespace Reversi
 					string a = (string)wspolzedneLokalne[0];
 					int poz = Convert.ToInt32(a.Substring(0, 1));
 					int pio = Convert.ToInt32(a.Substring(1, 1));
-					int[] tmp = new int[10];
+					int[] tmp;
 					if (sprawdzSensownosc(poz, pio))
 					{
 						tmp = wezel(alfa, beta,1, poz, pio);
@@ -1597,7 +1586,7 @@ namespace Reversi
 						
 						int poz = Convert.ToInt32(a.Substring(0, 1));
 						int pio = Convert.ToInt32(a.Substring(1, 1));
-						int[] tmp = new int[10];
+						int[] tmp;
 						if (sprawdzSensownosc(poz,pio))
                         {
 							tmp = wezel(alfa, beta,1, poz, pio);
@@ -2006,7 +1995,6 @@ namespace Reversi
 			int yd;
 			ArrayList wspolzedneLewe = new ArrayList();
             ArrayList wspolzedneNieSpamLewe = new ArrayList();
-            wspolzedneLewe.Clear(); wspolzedneNieSpamLewe.Clear();
 			
 			//zbieramy puste pola sasiadujace z pionkami gracza
 			for (int x = 0; x < 8; x++)
@@ -2125,7 +2113,6 @@ namespace Reversi
 		{
 			if(krawedz[0] == 0 && krawedz[1] == 0 && krawedz[7] == 0 && krawedz[6] == 0)
 			{
-				string a = parsacja(krawedz);
 				string b = "0";
 				for (int i = 1; i < 8; i++)
                 {
