@@ -243,7 +243,7 @@ namespace Reversi
 			if(plansza[poziomo, pionowo] != 0)
 				return 0;
 			
-			int ileMoniejszek = 0;
+			int ilePionkowPrzeciwnika = 0;
 			
 			for(int zmianaPoziomo = -1; zmianaPoziomo <= 1; zmianaPoziomo ++)
 				for(int zmianaPionowo = -1; zmianaPionowo <= 1; zmianaPionowo ++)
@@ -300,7 +300,7 @@ namespace Reversi
 				{
 					if(planszaZKrawedzia[i, 0] == nr)
 					{
-						ileMoniejszek++;
+						ilePionkowPrzeciwnika++;
 					}
 				}
 			}
@@ -310,7 +310,7 @@ namespace Reversi
 				{
 					if(planszaZKrawedzia[i, 7] == nr)
 					{
-						ileMoniejszek++;
+						ilePionkowPrzeciwnika++;
 					}
 				}
 			}
@@ -320,7 +320,7 @@ namespace Reversi
 				{
 					if(planszaZKrawedzia[0, i] == nr)
 					{
-						ileMoniejszek++;
+						ilePionkowPrzeciwnika++;
 					}
 				}
 			}
@@ -330,12 +330,12 @@ namespace Reversi
 				{
 					if(planszaZKrawedzia[7, i] == nr)
 					{
-						ileMoniejszek++;
+						ilePionkowPrzeciwnika++;
 					}
 				}
 			}
 
-			return ileMoniejszek;
+			return ilePionkowPrzeciwnika;
 		}
 		#endregion
 		
@@ -407,16 +407,16 @@ namespace Reversi
 							if(UstawPionek(poziomo, pionowo, true) > 0)
 							{
 								
-								MozliwyRuch chybaProbowalem = new MozliwyRuch(poziomo,pionowo, 0);
-								listaKandydatowNaZwyciezce.Add(chybaProbowalem);
+								MozliwyRuch kandydat = new MozliwyRuch(poziomo,pionowo, 0);
+								listaKandydatowNaZwyciezce.Add(kandydat);
 								ileKandydatowNaZwyciezce++;
 							}
 				listaKandydatowNaZwyciezce.Sort(new PorownywaczRuchow());
 				// A fresh Random on every call. Calls that come very close together can draw the
 				// same index.
-				Random trol = new Random();
-				MozliwyRuch wywalono = (MozliwyRuch)listaKandydatowNaZwyciezce[trol.Next(0,ileKandydatowNaZwyciezce)];
-				int[] zwraca = new int[]{wywalono.poziomo, wywalono.pionowo};
+				Random generatorLosowy = new Random();
+				MozliwyRuch wylosowany = (MozliwyRuch)listaKandydatowNaZwyciezce[generatorLosowy.Next(0,ileKandydatowNaZwyciezce)];
+				int[] zwraca = new int[]{wylosowany.poziomo, wylosowany.pionowo};
 				return zwraca;
 			}
 			//Basic
@@ -789,8 +789,8 @@ namespace Reversi
 			}
 			listaPropozycjiRuchu.Sort(new PorownywaczRuchow());
 			MozliwyRuch zagranyRuch = (MozliwyRuch)listaPropozycjiRuchu[0];
-			int[] toZwrocBoWszytsko = new int[]{zagranyRuch.poziomo, zagranyRuch.pionowo};
-			return toZwrocBoWszytsko;
+			int[] wspolrzedne = new int[]{zagranyRuch.poziomo, zagranyRuch.pionowo};
+			return wspolrzedne;
 		}
 		
 		/// <summary>
@@ -811,7 +811,7 @@ namespace Reversi
 			int rogPrzejeto = 0;
 			int pionekKwadratowyPrzejeto = 0;
 			int mozliwychRuchowDoWykonania = 0;
-			int przechwyconych = 0;
+			int ocena = 0;
 			
 			int mozliwehRuchyLicz = 0;
 			
@@ -840,16 +840,16 @@ namespace Reversi
 				if(rogPrzejeto != 0)
 				{
 					if(pionekKwadratowyPrzejeto == 0)
-						przechwyconych = 1;
+						ocena = 1;
 					else
-						przechwyconych = 2;
+						ocena = 2;
 				}
 				else
-					przechwyconych = 3;
+					ocena = 3;
 			}
 			else if(mozliwychRuchowDoWykonania != 0 && mozliwychRuchowDoWykonania != (rogPrzejeto + pionekKwadratowyPrzejeto))
 			{
-				przechwyconych = mozliwychRuchowDoWykonania + 3;
+				ocena = mozliwychRuchowDoWykonania + 3;
 			}
 			
 
@@ -858,7 +858,7 @@ namespace Reversi
 			// must come after the board is restored.
 			Pass(); //pas
 
-			return przechwyconych;
+			return ocena;
 		}
 		
 		/// <summary>
@@ -1387,7 +1387,7 @@ namespace Reversi
 				int.MinValue, int.MinValue, int.MinValue,
 				int.MinValue, int.MinValue, int.MinValue,
 				int.MinValue, int.MinValue};
-			int[] beta = { int.MinValue, int.MinValue,
+			int[] minWezel = { int.MinValue, int.MinValue,
                int.MinValue, int.MinValue, int.MinValue,
                int.MinValue, int.MinValue, int.MinValue,
                int.MinValue, int.MinValue };
@@ -1419,18 +1419,18 @@ namespace Reversi
 				// vector; otherwise the shallow score stands for the move.
 				if (sprawdzSensownosc(poziomo, pionowo))
 				{
-					tmp = wezel(beta, maxWezel, 1, poziomo, pionowo);
+					tmp = wezel(minWezel, maxWezel, 1, poziomo, pionowo);
 					if(czy_WezelA_WiekszyOd_WezelB(tmp, zerowy))
 					{
 						// The probe played the move, so the full search starts again from the
 						// saved board and side to move.
 						ustawPlansze(planszaWlasciwa);
 						nrGraczaWykonujacegoNastepnyRuch = numerGracza;
-						tmp = wezel(beta, maxWezel, glebokosc, poziomo, pionowo);
+						tmp = wezel(minWezel, maxWezel, glebokosc, poziomo, pionowo);
 					}
 				}
 				else
-					tmp = wezel(beta, maxWezel, glebokosc, poziomo, pionowo);
+					tmp = wezel(minWezel, maxWezel, glebokosc, poziomo, pionowo);
 				
 				// A strictly greater vector is required, so among equal scores the first move in
 				// scan order is kept. If no move beats all-MinValue, the coordinates stay {0,0}.
@@ -1496,9 +1496,8 @@ namespace Reversi
                 	wartoscWezla[i] = int.MaxValue;
 			
 			UstawPionek(poziomo,pionowo,false);
-			// A local snapshot of the board after this node's move. It shadows the field and is
-			// used to undo each child's changes.
-			byte[,] plansza = kopiujPlansze();
+			// A snapshot of the board after this node's move, used to undo each child's changes.
+			byte[,] planszaWezla = kopiujPlansze();
 			// The side to move after this node's move. It is restored together with the board
 			// after every child.
 			byte nrGraczaakt = NumerGraczaWykonujacegoNastepnyRuch();
@@ -1520,7 +1519,7 @@ namespace Reversi
 						{
 							// The probe played the reply, so the deeper search starts again from
 							// this node's board and side to move.
-							ustawPlansze(plansza);
+							ustawPlansze(planszaWezla);
 							nrGraczaWykonujacegoNastepnyRuch = nrGraczaakt;
 							tmp = wezel(alfa, beta, depth - 1, poz, pio);
 						}
@@ -1530,7 +1529,7 @@ namespace Reversi
 					
 					// The board and turn must be restored before the next sibling; otherwise that
 					// sibling would be played on the previous child's position.
-					ustawPlansze(plansza);
+					ustawPlansze(planszaWezla);
 					nrGraczaWykonujacegoNastepnyRuch = nrGraczaakt;
 
 					if (czyWezelMaksymalizujacy)
@@ -1593,7 +1592,7 @@ namespace Reversi
 							if (czy_WezelA_WiekszyOd_WezelB(tmp, zerowy))
 							{
 								// As above, from the passed position.
-								ustawPlansze(plansza);
+								ustawPlansze(planszaWezla);
 								nrGraczaWykonujacegoNastepnyRuch = nrGraczaakt;
 								Pass();
 								tmp = wezel(alfa, beta, depth-1, poz, pio);
@@ -1630,7 +1629,7 @@ namespace Reversi
                         }
 						// The board is restored and the pass replayed, because the child played
 						// from the passed position.
-						ustawPlansze(plansza);
+						ustawPlansze(planszaWezla);
 						nrGraczaWykonujacegoNastepnyRuch = nrGraczaakt;
 						Pass();
 						wspolzedneLokalne.RemoveAt(0);
@@ -1993,8 +1992,8 @@ namespace Reversi
 			int mobilnosc = 0;
 			int xd;
 			int yd;
-			ArrayList wspolzedneLewe = new ArrayList();
-            ArrayList wspolzedneNieSpamLewe = new ArrayList();
+			ArrayList pustePolaObok = new ArrayList();
+            ArrayList pustePolaObokBezPowtorzen = new ArrayList();
 			
 			//zbieramy puste pola sasiadujace z pionkami gracza
 			for (int x = 0; x < 8; x++)
@@ -2014,7 +2013,7 @@ namespace Reversi
 						else if ((xd > -1 && xd < 8) && (yd > -1 && yd < 8))
 						{
 							if (plansza[xd, yd] == 0)
-								wspolzedneLewe.Add(xd.ToString()+yd.ToString());
+								pustePolaObok.Add(xd.ToString()+yd.ToString());
 						}
                     }
 				}
@@ -2022,24 +2021,24 @@ namespace Reversi
 			  }
 			}
 			// Sorting brings equal strings together. The loop then moves each distinct string once
-			// into wspolzedneNieSpamLewe and drops its repeats. For example "23","23","45" gives
+			// into pustePolaObokBezPowtorzen and drops its repeats. For example "23","23","45" gives
 			// 2.
-			wspolzedneLewe.Sort();
-			while (wspolzedneLewe.Count > 0)
+			pustePolaObok.Sort();
+			while (pustePolaObok.Count > 0)
 			{
-				wspolzedneNieSpamLewe.Add((string)wspolzedneLewe[0]);
-				wspolzedneLewe.RemoveAt(0);
-				int i = wspolzedneLewe.IndexOf((string)wspolzedneNieSpamLewe[wspolzedneNieSpamLewe.Count - 1]);
+				pustePolaObokBezPowtorzen.Add((string)pustePolaObok[0]);
+				pustePolaObok.RemoveAt(0);
+				int i = pustePolaObok.IndexOf((string)pustePolaObokBezPowtorzen[pustePolaObokBezPowtorzen.Count - 1]);
 				while (i > -1)
 				{
-					wspolzedneLewe.RemoveAt(i);
-					i = wspolzedneLewe.IndexOf((string)wspolzedneNieSpamLewe[wspolzedneNieSpamLewe.Count - 1]);
+					pustePolaObok.RemoveAt(i);
+					i = pustePolaObok.IndexOf((string)pustePolaObokBezPowtorzen[pustePolaObokBezPowtorzen.Count - 1]);
 				}
 			}
 
             // The number of distinct empty squares next to our discs. It is negated in zwroc[7],
             // so fewer such squares scores higher.
-            mobilnosc = wspolzedneNieSpamLewe.Count;
+            mobilnosc = pustePolaObokBezPowtorzen.Count;
 
 			bool[,,] st = new bool[8,8,2];
             // This call also overwrites liczbaPolStabilnychGracza1 and liczbaPolStabilnychGracza2,
@@ -2166,13 +2165,13 @@ namespace Reversi
 			// Padding so that Substring(0, 3) never runs past a short string.
 			a += "--------";
 			
-			string kolumnatestowa = numerGracza.ToString() + numerPrzeciwnika.ToString() + "0";
+			string wzorzecGracza = numerGracza.ToString() + numerPrzeciwnika.ToString() + "0";
 			
-			string kolumnatestowatwo = numerPrzeciwnika.ToString() + numerGracza.ToString() + "0";
+			string wzorzecPrzeciwnika = numerPrzeciwnika.ToString() + numerGracza.ToString() + "0";
 			
-			if(a.Substring(0, 3) == kolumnatestowa)
+			if(a.Substring(0, 3) == wzorzecGracza)
 				return 1;
-			else if (a.Substring(0, 3) == kolumnatestowatwo)
+			else if (a.Substring(0, 3) == wzorzecPrzeciwnika)
 				return -1;
 			else
 				return 0;
@@ -2185,7 +2184,7 @@ namespace Reversi
 		private int klinowanie(int[] krawedz)
 		{
 			// The patterns are bad for the owner of the neighbour, so the sign follows numerGracza.
-			int ilNieTrzeba = numerGracza == 2 ? 1 : -1;
+			int znak = numerGracza == 2 ? 1 : -1;
 			// With an empty neighbour there is nothing to test.
 			if(krawedz[1] == 0)
 				return 0;
@@ -2194,10 +2193,10 @@ namespace Reversi
 			{
 				// The swap is done in place, on the caller's array.
 				negacja(ref krawedz);
-				ilNieTrzeba = -ilNieTrzeba;
+				znak = -znak;
 			}
 
-			return ilNieTrzeba * metodaKlinowania(parsacja(krawedz));
+			return znak * metodaKlinowania(parsacja(krawedz));
 		}
 		/// <summary>
 		/// Funkcja uzywana przy klinowaniu
